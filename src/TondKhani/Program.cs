@@ -42,9 +42,7 @@ namespace TondKhani
                 // Parsed with the current culture, the same culture Font.Size.ToString() uses when
                 // saving.
                 float FontSize    = float.Parse( Application.UserAppDataRegistry.GetValue("FontSize", Font.Size).ToString());
-                // A missing value counts as bold, so the first run shows bold text even though the
-                // default Font is regular.
-                bool FontBold     = ( Application.UserAppDataRegistry.GetValue("FontBold", "yes").ToString() == "yes");
+                bool FontBold     = ( Application.UserAppDataRegistry.GetValue("FontBold", Font.Bold ? "yes" : "no").ToString() == "yes");
                 Font = new Font(FontName, FontSize, FontBold? FontStyle.Bold: FontStyle.Regular, GraphicsUnit.Point, (byte)(178));
                 ShowOutline       = ( Application.UserAppDataRegistry.GetValue("ShowOutline", "yes").ToString() == "yes");
                 PauseBetweenPages = ( Application.UserAppDataRegistry.GetValue("PauseBetweenPages", "yes").ToString() == "yes");
