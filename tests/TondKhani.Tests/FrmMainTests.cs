@@ -144,7 +144,9 @@ namespace TondKhani.Tests
             Assert.False(Application.OpenForms.OfType<ParallelWorkerForm>().Single().btnAbort.Enabled);
             Pump(() => Owner.Enabled);
             Assert.Equal(new object[] { false, "p" }, new[] { Aborted, Param });
-            Thread Worker = ParallelWorkerForm.StartNew(Owner, () => { while (true) { } }, (a, x) => Aborted = a);
+            ParallelWorkerForm.StartNew(Owner, () => { throw new Exception(); }, (a, x) => Param = a);
+            Pump(() => Owner.Enabled && true.Equals(Param));
+            Thread Worker = ParallelWorkerForm.StartNew(Owner, () => { while (true) Thread.Sleep(1); }, (a, x) => Aborted = a);
             Application.OpenForms.OfType<ParallelWorkerForm>().Single().btnAbort.PerformClick();
             Assert.Equal(true, Aborted);
             Assert.True(Owner.Enabled);

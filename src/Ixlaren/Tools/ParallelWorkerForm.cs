@@ -24,8 +24,12 @@ namespace Ixlaren.Tools
         void DoOwnerWork()
         {
             OwnerWorkCompleted = false;
-            OwnerParallelWork();
-            OwnerWorkCompleted = true;
+            try
+            {
+                OwnerParallelWork();
+                OwnerWorkCompleted = true;
+            }
+            catch { }
             Close();
         }
 
@@ -93,9 +97,9 @@ namespace Ixlaren.Tools
             if (OwnerForm != null)
                 OwnerForm.Enabled = true;
             Visible = false;
-            // Runs for both a user abort and a normal finish. The callback's first argument is
-            // true whenever the work had not completed.
-            if (thOwnerWork.ThreadState == ThreadState.Running)
+            // Runs for a user abort, a failed work and a normal finish. The callback's first
+            // argument is true whenever the work had not completed.
+            if (!OwnerWorkCompleted)
                 thOwnerWork.Abort();
             if (AfterCompletion != null)
                 AfterCompletion(!OwnerWorkCompleted, AfterCompletionXParam);
