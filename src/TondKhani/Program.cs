@@ -43,7 +43,7 @@ namespace TondKhani
                 // saving.
                 float FontSize    = float.Parse( Application.UserAppDataRegistry.GetValue("FontSize", Font.Size).ToString());
                 bool FontBold     = ( Application.UserAppDataRegistry.GetValue("FontBold", Font.Bold ? "yes" : "no").ToString() == "yes");
-                Font = new Font(FontName, FontSize, FontBold? FontStyle.Bold: FontStyle.Regular, GraphicsUnit.Point, (byte)(178));
+                Font = new Font(FontName, FontSize, FontBold? FontStyle.Bold: FontStyle.Regular, GraphicsUnit.Point, 178);
                 ShowOutline       = ( Application.UserAppDataRegistry.GetValue("ShowOutline", "yes").ToString() == "yes");
                 PauseBetweenPages = ( Application.UserAppDataRegistry.GetValue("PauseBetweenPages", "yes").ToString() == "yes");
                 ReadedWordsVisible = ( Application.UserAppDataRegistry.GetValue("ReadedWordsVisible", "no").ToString() == "yes");
