@@ -40,7 +40,7 @@ namespace Ixlaren.Tools
 
         //  ownerParallelWork : the work the client must do while performing a visual work
         //  afterCompletion : a method to be invoked after user aborted or owner work completed
-        public Thread Start(Form owner, ThreadStart ownerParallelWork, AfterCompletionWork afterCompletion = null, object ItsXParam = null)
+        public Thread Start(Form owner, ThreadStart ownerParallelWork, AfterCompletionWork afterCompletion = null, object xParam = null)
         {
             OwnerWorkCompleted = false;
 
@@ -56,7 +56,7 @@ namespace Ixlaren.Tools
 
             lblMessage.Text = Message;
             Visible = true;
-            AfterCompletionXParam = ItsXParam;
+            AfterCompletionXParam = xParam;
 
             thOwnerWork.Start();
 
@@ -72,7 +72,7 @@ namespace Ixlaren.Tools
         /// Centres the dialog over the owner. For example, an owner at X=100 that is 600 wide and a
         /// dialog 280 wide give X = 100 + (600-280)/2 = 260.
         /// </summary>
-        public static Thread StartNew( Form OwnerForm, ThreadStart OwnerParallelWork, AfterCompletionWork AfterCompletion = null, object ItsParam = null, bool AllowUserToAbort = true)
+        public static Thread StartNew( Form OwnerForm, ThreadStart OwnerParallelWork, AfterCompletionWork AfterCompletion = null, object xParam = null, bool AllowUserToAbort = true)
         {
             ParallelWorkerForm Worker = new ParallelWorkerForm();
             if ( OwnerForm == null)
@@ -84,7 +84,7 @@ namespace Ixlaren.Tools
             // ControlBox is off, so with this button disabled the dialog closes only when the work
             // finishes.
             Worker.btnAbort.Enabled = AllowUserToAbort;
-            return Worker.Start(OwnerForm, OwnerParallelWork, AfterCompletion, ItsParam);
+            return Worker.Start(OwnerForm, OwnerParallelWork, AfterCompletion, xParam);
         }
 
         private void btnAbort_Click(object sender, EventArgs e)
